@@ -17,8 +17,17 @@ public class Purchase
     }
 
     public static PurchaseStatus IAP(string id)
-    { // stub for the actual IAP billing system, just printing out the item ID for now
+    { // charges a store item through the app store's billing, then credits its gold
         Debug.Log("IAP Purchase: " + id);
+        if (!PurchasableItems.ContainsKey(id))
+        {
+            return PurchaseStatus.ERROR;
+        }
+        if (!Billing.Charge(id))
+        {
+            return PurchaseStatus.INSUFFICIENT_FUNDS;
+        }
+        GameState.Gold += ((int[])PurchasableItems[id])[0];
         return PurchaseStatus.COMPLETE;
     }
 

@@ -43,4 +43,15 @@ public class PurchaseTests
         AssertBought(PurchaseStatus.INSUFFICIENT_FUNDS, Purchase.Item(1, PaymentType.GOLD), 500, 0);
         AssertBought(PurchaseStatus.ERROR, Purchase.Item(1, (PaymentType)2), 500, 0);
     }
+
+    [Fact]
+    public void IapCreditsGoldOnlyOncePaid()
+    {
+        Purse(0, 5, false);
+        AssertBought(PurchaseStatus.INSUFFICIENT_FUNDS, Purchase.IAP("com.rendavo.twisted.250gold"), 0, 5);
+        Billing.Paid = true;
+        AssertBought(PurchaseStatus.COMPLETE, Purchase.IAP("com.rendavo.twisted.250gold"), 0, 255);
+        AssertBought(PurchaseStatus.ERROR, Purchase.IAP("unknown"), 0, 255);
+        Billing.Paid = false;
+    }
 }
